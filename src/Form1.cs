@@ -149,6 +149,7 @@ namespace XepHang2
 
         public Form1()
         {
+            Font = new Font("Segoe UI", 9F);
             InitializeComponent();
         }
 
@@ -229,6 +230,8 @@ namespace XepHang2
 
         public void loadLoginWindow()
         {
+            loading = 0;
+            userID = 0;
             this.Size = sizeLogin;
 
             pMin.Visible = false;
@@ -237,8 +240,6 @@ namespace XepHang2
             pLogin.Visible = true;
             Point pPoint = new Point((sizeLogin.Width - pLogin.Width - 30) / 2, (sizeLogin.Height - pLogin.Height - 70) / 2);
             pLogin.Location = pPoint;
-            loading = 0;
-            userID = 0;
             counterName = "";
         }
 
