@@ -448,6 +448,7 @@ namespace XepHang2
             this.Controls.Add(pMin);
             this.Controls.Add(pLogin);
             this.Icon = ((System.Drawing.Icon)(resources.GetObject("$this.Icon")));
+            this.KeyPreview = true;
             this.MaximizeBox = false;
             this.Name = "Form1";
             this.Text = "S_goiso";

@@ -102,7 +102,9 @@ namespace XepHang2.Tests
 
         static void Key(Control control, Keys key)
         {
-            typeof(Control).GetMethod("OnKeyUp", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(control, new object[] { new KeyEventArgs(key) });
+            control.Focus();
+            System.Windows.Forms.Message up = System.Windows.Forms.Message.Create(control.Handle, 0x101, (IntPtr)key, IntPtr.Zero);
+            typeof(Control).GetMethod("ProcessKeyMessage", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(control, new object[] { up });
         }
 
         /// <summary>Runs the action and closes the message box it raises; returns that box's text.</summary>
@@ -196,7 +198,7 @@ namespace XepHang2.Tests
             LoggedInWithTickets(2);
             Get<Button>("btnNext").PerformClick();
             Assert.Equal("current", State(1));
-            Key(form, Keys.F1);
+            Key(Get<Button>("btnNext"), Keys.F1);
             Assert.Equal("done", State(1));
             Assert.Equal("current", State(2));
             WaitFor(() => Get<Label>("lblCurrentNum").Text == "1002");
@@ -206,12 +208,12 @@ namespace XepHang2.Tests
         public void Job05_RecallCallsTheCurrentNumberAgain()
         {
             LoggedInWithTickets(1);
-            Key(form, Keys.F2);
+            Key(Get<Button>("btnReCall"), Keys.F2);
             Assert.Equal(0, Sent("/staff/reCallCounterNum"));
             Get<Button>("btnNext").PerformClick();
             WaitFor(() => Get<Label>("lblCurrentNum").Text == "1001");
             Get<Button>("btnReCall").PerformClick();
-            Key(form, Keys.F2);
+            Key(Get<Button>("btnReCall"), Keys.F2);
             lock (server.Tickets) Assert.Equal(3, server.Tickets[0].Calls);
         }
 
@@ -219,7 +221,7 @@ namespace XepHang2.Tests
         public void Job06_SkipMovesTheCurrentNumberToTheSkippedList()
         {
             LoggedInWithTickets(2);
-            Key(form, Keys.F3);
+            Key(Get<Button>("btnIgnore"), Keys.F3);
             Assert.Equal(0, Sent("/counterNum/ignoreQuick"));
             Get<Button>("btnNext").PerformClick();
             WaitFor(() => Get<Label>("lblCurrentNum").Text == "1001");
@@ -227,7 +229,7 @@ namespace XepHang2.Tests
             Assert.Equal("skipped", State(1));
             Get<Button>("btnNext").PerformClick();
             WaitFor(() => Get<Label>("lblCurrentNum").Text == "1002");
-            Key(form, Keys.F3);
+            Key(Get<Button>("btnIgnore"), Keys.F3);
             WaitFor(() => Get<ComboBox>("cbbIgnore").Items.Cast<string>().SequenceEqual(new[] { "1001", "1002" }));
         }
 
