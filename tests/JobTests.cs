@@ -265,8 +265,10 @@ namespace XepHang2.Tests
             Get<Button>("btnGetNew").PerformClick();
             Get<ComboBox>("cbbCounter").SelectedIndex = 1;
             Assert.False(Get<Panel>("pCounter").Visible);
-            lock (server.Tickets) Assert.Equal("2 2001 waiting", string.Join(";", server.Tickets.Select(t => t.CounterId + " " + t.Number + " " + t.State)));
             Assert.Contains("print is ok", File.ReadAllText("log0.txt"));
+            Get<Button>("btnGetNew").PerformClick();
+            Get<ComboBox>("cbbCounter").SelectedIndex = 0;
+            lock (server.Tickets) Assert.Equal("2 2001 waiting;1 1001 waiting", string.Join(";", server.Tickets.Select(t => t.CounterId + " " + t.Number + " " + t.State)));
         }
 
         [Fact]
