@@ -5,6 +5,7 @@ cd "$(dirname "$0")"
 dotnet build XepHang2.slnx
 stubs/printer.sh
 mono stubs/QueueServer/bin/Debug/net48/QueueServer.exe "${PORT:-5077}" &
+server=$!
+trap 'kill $server' EXIT
 cd src/bin/Debug/net48
 if [ -n "${DISPLAY:-}" ]; then mono XepHang2.exe; else xvfb-run -a mono XepHang2.exe; fi
-kill %1

@@ -78,12 +78,25 @@ namespace XepHang2.Tests
             Assert.True(condition());
         }
 
-        void Login(string account = "an", string password = "123")
+        void Type(string account, string password)
         {
-            Open();
             Get<TextBox>("txtUsername").Text = account;
             Get<TextBox>("txtPass").Text = password;
+        }
+
+        void Login()
+        {
+            Open();
+            Type("an", "123");
             Get<Button>("btnLogin").PerformClick();
+        }
+
+        /// <summary>Clicks a toggle, then checks the counter's flag on the server and the button's label.</summary>
+        void Toggle(string button, int field, string flag, string label)
+        {
+            Get<Button>(button).PerformClick();
+            Assert.Equal(flag, CounterInfo(field));
+            Assert.Equal(label, Get<Button>(button).Text);
         }
 
         void LoggedInWithTickets(int count)
@@ -157,8 +170,7 @@ namespace XepHang2.Tests
         public void Job02_LoginShowsTheCounterAndTheClerk()
         {
             Open();
-            Get<TextBox>("txtUsername").Text = "an";
-            Get<TextBox>("txtPass").Text = "123";
+            Type("an", "123");
             Key(Get<TextBox>("txtPass"), Keys.Enter);
             Assert.True(Get<Panel>("pMin").Visible);
             Assert.False(Get<Panel>("pLogin").Visible);
@@ -172,11 +184,9 @@ namespace XepHang2.Tests
         {
             Open();
             Assert.Equal("XIN ĐIỀN THÔNG TIN", Message(() => Get<Button>("btnLogin").PerformClick()));
-            Get<TextBox>("txtUsername").Text = "an";
-            Get<TextBox>("txtPass").Text = "wrong";
+            Type("an", "wrong");
             Assert.Equal("Sai thông tin đăng nhập", Message(() => Key(Get<TextBox>("txtUsername"), Keys.Enter)));
-            Get<TextBox>("txtUsername").Text = "cuong";
-            Get<TextBox>("txtPass").Text = "123";
+            Type("cuong", "123");
             Assert.Equal("Cannot login !", Message(() => Key(Get<TextBox>("txtServer"), Keys.Enter)));
             Assert.True(Get<Panel>("pLogin").Visible);
         }
@@ -296,12 +306,8 @@ namespace XepHang2.Tests
             Login();
             Assert.Equal("ĐÓNG QUẦY", Get<Button>("btnAutoCall").Text);
             Get<Button>("btnOpen").PerformClick();
-            Get<Button>("btnAutoCall").PerformClick();
-            Assert.Equal("0", CounterInfo(5));
-            Assert.Equal("MỞ QUẦY", Get<Button>("btnAutoCall").Text);
-            Get<Button>("btnAutoCall").PerformClick();
-            Assert.Equal("1", CounterInfo(5));
-            Assert.Equal("ĐÓNG QUẦY", Get<Button>("btnAutoCall").Text);
+            Toggle("btnAutoCall", 5, "0", "MỞ QUẦY");
+            Toggle("btnAutoCall", 5, "1", "ĐÓNG QUẦY");
         }
 
         [Fact]
@@ -310,12 +316,8 @@ namespace XepHang2.Tests
             Login();
             Assert.Equal("NGƯNG TIẾP NHẬN", Get<Button>("btnActive").Text);
             Get<Button>("btnOpen").PerformClick();
-            Get<Button>("btnActive").PerformClick();
-            Assert.Equal("1", CounterInfo(6));
-            Assert.Equal("TIẾP NHẬN", Get<Button>("btnActive").Text);
-            Get<Button>("btnActive").PerformClick();
-            Assert.Equal("0", CounterInfo(6));
-            Assert.Equal("NGƯNG TIẾP NHẬN", Get<Button>("btnActive").Text);
+            Toggle("btnActive", 6, "1", "TIẾP NHẬN");
+            Toggle("btnActive", 6, "0", "NGƯNG TIẾP NHẬN");
         }
 
         [Fact]
@@ -367,15 +369,13 @@ namespace XepHang2.Tests
         {
             File.WriteAllText("server.txt", "http://127.0.0.1:1");
             Open();
-            Get<TextBox>("txtUsername").Text = "an";
-            Get<TextBox>("txtPass").Text = "123";
+            Type("an", "123");
             Message(() => Get<Button>("btnLogin").PerformClick());
             Assert.False(File.Exists("log0.txt"));
             form.Close();
             SaveLog();
             Open();
-            Get<TextBox>("txtUsername").Text = "an";
-            Get<TextBox>("txtPass").Text = "123";
+            Type("an", "123");
             Assert.Equal("Sai thông tin đăng nhập", Message(() => Get<Button>("btnLogin").PerformClick()));
             Assert.Contains("error runStringWebClientLogin(url)", File.ReadAllText("log0.txt"));
         }
