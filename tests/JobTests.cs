@@ -15,7 +15,7 @@ namespace XepHang2.Tests
 {
     public class JobTests : IDisposable
     {
-        static readonly string output = AppDomain.CurrentDomain.BaseDirectory;
+        static readonly string output = Path.GetDirectoryName(typeof(JobTests).Assembly.Location);
         readonly QueueServer server = new QueueServer(File.ReadAllLines(Path.Combine(output, "seed.txt")));
         Form1 form;
         System.Drawing.Size loginSize;
