@@ -167,21 +167,24 @@ namespace XepHang2
                 strSize = File.ReadAllText(fileSize);
                 strSize = strSize.Trim();
                 string[] tmpStr3 = strSize.Split(',');
-                wT = Convert.ToInt32(tmpStr3[0]);
-                hT = Convert.ToInt32(tmpStr3[1]);
-                wT = Convert.ToInt32(wT * scale);
-                hT = Convert.ToInt32(hT * (scale + 0.1));
-                sizeLogin = new Size(wT, hT);
-                wT = Convert.ToInt32(tmpStr3[2]);
-                hT = Convert.ToInt32(tmpStr3[3]);
-                wT = Convert.ToInt32(wT * scale);
-                hT = Convert.ToInt32(hT * (scale + 0.1));
-                sizeMin = new Size(wT, hT);
-                wT = Convert.ToInt32(tmpStr3[4]);
-                hT = Convert.ToInt32(tmpStr3[5]);
-                wT = Convert.ToInt32(wT * scale);
-                hT = Convert.ToInt32(hT * (scale + 0.1));
-                sizeMore = new Size(wT, hT);
+                if (tmpStr3.Length > 5)
+                {
+                    wT = Convert.ToInt32(tmpStr3[0]);
+                    hT = Convert.ToInt32(tmpStr3[1]);
+                    wT = Convert.ToInt32(wT * scale);
+                    hT = Convert.ToInt32(hT * (scale + 0.1));
+                    sizeLogin = new Size(wT, hT);
+                    wT = Convert.ToInt32(tmpStr3[2]);
+                    hT = Convert.ToInt32(tmpStr3[3]);
+                    wT = Convert.ToInt32(wT * scale);
+                    hT = Convert.ToInt32(hT * (scale + 0.1));
+                    sizeMin = new Size(wT, hT);
+                    wT = Convert.ToInt32(tmpStr3[4]);
+                    hT = Convert.ToInt32(tmpStr3[5]);
+                    wT = Convert.ToInt32(wT * scale);
+                    hT = Convert.ToInt32(hT * (scale + 0.1));
+                    sizeMore = new Size(wT, hT);
+                }
             }
 
             timer1.Start();
@@ -253,8 +256,11 @@ namespace XepHang2
             btnGetNew.Visible = true;
             btnReCallNum.Visible = true;
             string[] tmpStr3 = strSize.Split(',');
-            hT = Convert.ToInt32(tmpStr3[6]);
-            hT = Convert.ToInt32(hT * (scale + 0.1));
+            if (tmpStr3.Length > 6)
+            {
+                hT = Convert.ToInt32(tmpStr3[6]);
+                hT = Convert.ToInt32(hT * (scale + 0.1));
+            }
 
             btnOpen.Visible = false;
         }
@@ -273,12 +279,15 @@ namespace XepHang2
             this.Size = sizeMin;
 
             string[] tmpStr3 = strSize.Split(',');
-            hT = Convert.ToInt32(tmpStr3[7]);
-            hT = Convert.ToInt32(hT * (scale + 0.1));
-            wT = Convert.ToInt32(tmpStr3[8]);
-            wT = Convert.ToInt32(wT * scale);
-            hT = Convert.ToInt32(tmpStr3[9]);
-            hT = Convert.ToInt32(hT * (scale + 0.1));
+            if (tmpStr3.Length > 9)
+            {
+                hT = Convert.ToInt32(tmpStr3[7]);
+                hT = Convert.ToInt32(hT * (scale + 0.1));
+                wT = Convert.ToInt32(tmpStr3[8]);
+                wT = Convert.ToInt32(wT * scale);
+                hT = Convert.ToInt32(tmpStr3[9]);
+                hT = Convert.ToInt32(hT * (scale + 0.1));
+            }
 
             btnOpen.Visible = true;
             if (counterName == "")

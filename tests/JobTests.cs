@@ -331,6 +331,12 @@ namespace XepHang2.Tests
             Get<Button>("btnSmall").PerformClick();
             Assert.False(Get<Panel>("pMore").Visible || Get<Button>("btnConvert").Visible || Get<Button>("btnGetNew").Visible || Get<Button>("btnReCallNum").Visible);
             Assert.Equal(small, form.Size);
+            form.Close();
+            File.Delete("size.txt");
+            Login();
+            Get<Button>("btnOpen").PerformClick();
+            Get<Button>("btnSmall").PerformClick();
+            Assert.True(Get<Panel>("pMin").Visible && !Get<Panel>("pMore").Visible);
         }
 
         [Fact]
