@@ -392,6 +392,7 @@ namespace XepHang2
                         {
                             loadDisplayWaiting();
                         });
+                        myThread.IsBackground = true;
                         myThread.Start();
                     }
                     else
@@ -412,12 +413,16 @@ namespace XepHang2
             {
                 if (DateTime.Now.Day != loginDay.Day)
                 {
-                    logout();
+                    this.Invoke(new Action(logout));
                 }
                 else
                 {
                     urlLoadWaiting = server + "/staff/loadDynamicDataByEmp?empId=" + userID.ToString();
                     response2 = runStringWebClientLoading(urlLoadWaiting);
+                    if (response2 == "")
+                    {
+                        continue;
+                    }
                     string[] strs = response2.Split(',');
                     strWaiting = strs[0];
                     strDisplayNum = strs[1];
@@ -475,6 +480,7 @@ namespace XepHang2
         {
             string strTmp = "";
             int indexTmp = 0;
+            int checkErr = 0;
             while (indexTmp == 0)
             {
                 try
@@ -490,6 +496,11 @@ namespace XepHang2
                 catch (Exception ex)
                 {
                     indexTmp = 0;
+                    checkErr++;
+                    if (checkErr > 5)
+                    {
+                        indexTmp++;
+                    }
                     writeLog("error runStringWebClientLoading(url): " + ex.Message, 0);
                 }
                 Thread.Sleep(50);

@@ -354,8 +354,11 @@ namespace XepHang2.Tests
             Assert.Equal(polls, Sent("/staff/loadDynamicDataByEmp"));
             Get<Button>("btnLogin").PerformClick();
             Assert.True(Get<Panel>("pMin").Visible);
+            bool otherThread = false;
+            Get<Panel>("pLogin").VisibleChanged += (sender, e) => otherThread |= form.InvokeRequired;
             typeof(Form1).GetField("loginDay", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(form, DateTime.Now.AddDays(-1));
             WaitFor(() => Get<Panel>("pLogin").Visible && !Get<Panel>("pMin").Visible);
+            Assert.False(otherThread);
         }
 
         [Fact]
@@ -396,6 +399,15 @@ namespace XepHang2.Tests
             Assert.False(File.Exists("user.txt"));
             Pump(1500);
             int polls = Sent("/staff/loadDynamicDataByEmp");
+            Pump(1500);
+            Assert.Equal(polls, Sent("/staff/loadDynamicDataByEmp"));
+            Login();
+            server.Stop();
+            Pump(1500);
+            polls = Sent("/staff/loadDynamicDataByEmp");
+            form.Close();
+            Pump(1500);
+            server.Start(new Uri(File.ReadAllText("server.txt")).Port);
             Pump(1500);
             Assert.Equal(polls, Sent("/staff/loadDynamicDataByEmp"));
         }
