@@ -806,6 +806,10 @@ namespace XepHang2
         private void cbbCounter_SelectedIndexChanged(object sender, EventArgs e)
         {
             activeFocus = 100;
+            if (cbbCounter.SelectedIndex == -1)
+            {
+                return;
+            }
             strWorkCounters = "";
             string convertId = "0";
             strWorkCounters = strRoomCounters;

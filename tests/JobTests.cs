@@ -278,6 +278,7 @@ namespace XepHang2.Tests
             Assert.Contains("print is ok", File.ReadAllText("log0.txt"));
             Get<Button>("btnGetNew").PerformClick();
             Get<ComboBox>("cbbCounter").SelectedIndex = 0;
+            Get<ComboBox>("cbbCounter").SelectedIndex = -1;
             lock (server.Tickets) Assert.Equal("2 2001 waiting;1 1001 waiting", string.Join(";", server.Tickets.Select(t => t.CounterId + " " + t.Number + " " + t.State)));
         }
 
