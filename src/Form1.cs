@@ -46,7 +46,7 @@ namespace XepHang2
 
         string strWaiting = "";
         string strWaitingOld = "";
-        string strDisplayNum = "";
+        string strDisplayNum = "0-0";
         string strDisplayNumOld = "";
         string strIgnoreNum = "";
 
@@ -546,7 +546,10 @@ namespace XepHang2
         {
             try
             {
-                log += (msg + " " + DateTime.Now.ToLongTimeString());
+                if (permittionSaveLog == "1")
+                {
+                    log += (msg + " " + DateTime.Now.ToLongTimeString());
+                }
                 if (saveLog == 0)
                 {
                     if (oldMinute != DateTime.Now.Minute && permittionSaveLog == "1")
