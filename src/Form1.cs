@@ -26,7 +26,7 @@ namespace XepHang2
         string strPass = "";
         string log = "";
 
-        string permittionSaveLog = "";
+        string permissionSaveLog = "";
         string fileNameLog = "log";
         string server = "";
         string url = "";
@@ -35,7 +35,7 @@ namespace XepHang2
 
         string counterName = "";
         string emplName = "";
-        string acceptAuToCall = "";
+        string acceptAutoCall = "";
         string tmpStop = "";
         string counterId = "";
         string roomId = "";
@@ -84,12 +84,12 @@ namespace XepHang2
         Size sizeMore = new Size(620, 450);
         Image imgNext = new Bitmap("img/callNext.png");
         Image imgReCall = new Bitmap("img/callBack.png");
-        Image imgJgnore = new Bitmap("img/jgnore.png");
+        Image imgIgnore = new Bitmap("img/jgnore.png");
         Image imgForward = new Bitmap("img/forward.png");
         Image imgGetNew = new Bitmap("img/getNew.png");
         Image imgCalNum = new Bitmap("img/calNum.png");
         System.IO.StreamWriter streamWriter = null;
-        float scale = 0, screanW = 0;
+        float scale = 0, screenW = 0;
 
         /*********PRINT*********/
         string strCompany = "";
@@ -159,28 +159,28 @@ namespace XepHang2
             activeFocus = 100;
             this.Activate();
             this.Focus();
-            screanW = this.Size.Width;
-            scale = screanW / designW;
+            screenW = this.Size.Width;
+            scale = screenW / designW;
 
             if (File.Exists(fileSize) == true)
             {
                 strSize = File.ReadAllText(fileSize);
                 strSize = strSize.Trim();
-                string[] tmpStr3 = strSize.Split(',');
-                if (tmpStr3.Length > 5)
+                string[] sizes = strSize.Split(',');
+                if (sizes.Length > 5)
                 {
-                    wT = Convert.ToInt32(tmpStr3[0]);
-                    hT = Convert.ToInt32(tmpStr3[1]);
+                    wT = Convert.ToInt32(sizes[0]);
+                    hT = Convert.ToInt32(sizes[1]);
                     wT = Convert.ToInt32(wT * scale);
                     hT = Convert.ToInt32(hT * (scale + 0.1));
                     sizeLogin = new Size(wT, hT);
-                    wT = Convert.ToInt32(tmpStr3[2]);
-                    hT = Convert.ToInt32(tmpStr3[3]);
+                    wT = Convert.ToInt32(sizes[2]);
+                    hT = Convert.ToInt32(sizes[3]);
                     wT = Convert.ToInt32(wT * scale);
                     hT = Convert.ToInt32(hT * (scale + 0.1));
                     sizeMin = new Size(wT, hT);
-                    wT = Convert.ToInt32(tmpStr3[4]);
-                    hT = Convert.ToInt32(tmpStr3[5]);
+                    wT = Convert.ToInt32(sizes[4]);
+                    hT = Convert.ToInt32(sizes[5]);
                     wT = Convert.ToInt32(wT * scale);
                     hT = Convert.ToInt32(hT * (scale + 0.1));
                     sizeMore = new Size(wT, hT);
@@ -192,7 +192,7 @@ namespace XepHang2
 
             btnNext.BackgroundImage = imgNext;
             btnReCall.BackgroundImage = imgReCall;
-            btnIgnore.BackgroundImage = imgJgnore;
+            btnIgnore.BackgroundImage = imgIgnore;
             btnConvert.BackgroundImage = imgForward;
             btnGetNew.BackgroundImage = imgGetNew;
             btnReCallNum.BackgroundImage = imgCalNum;
@@ -201,12 +201,12 @@ namespace XepHang2
 
             if (File.Exists(fileNameSaveLog) == true)
             {
-                permittionSaveLog = File.ReadAllText(fileNameSaveLog);
-                permittionSaveLog = permittionSaveLog.Trim();
+                permissionSaveLog = File.ReadAllText(fileNameSaveLog);
+                permissionSaveLog = permissionSaveLog.Trim();
             }
             else
             {
-                permittionSaveLog = "0";
+                permissionSaveLog = "0";
                 streamWriter = new StreamWriter(fileNameSaveLog);
                 streamWriter.Write("0");
                 streamWriter.Close();
@@ -255,10 +255,10 @@ namespace XepHang2
             btnConvert.Visible = true;
             btnGetNew.Visible = true;
             btnReCallNum.Visible = true;
-            string[] tmpStr3 = strSize.Split(',');
-            if (tmpStr3.Length > 6)
+            string[] sizes = strSize.Split(',');
+            if (sizes.Length > 6)
             {
-                hT = Convert.ToInt32(tmpStr3[6]);
+                hT = Convert.ToInt32(sizes[6]);
                 hT = Convert.ToInt32(hT * (scale + 0.1));
             }
 
@@ -278,14 +278,14 @@ namespace XepHang2
 
             this.Size = sizeMin;
 
-            string[] tmpStr3 = strSize.Split(',');
-            if (tmpStr3.Length > 9)
+            string[] sizes = strSize.Split(',');
+            if (sizes.Length > 9)
             {
-                hT = Convert.ToInt32(tmpStr3[7]);
+                hT = Convert.ToInt32(sizes[7]);
                 hT = Convert.ToInt32(hT * (scale + 0.1));
-                wT = Convert.ToInt32(tmpStr3[8]);
+                wT = Convert.ToInt32(sizes[8]);
                 wT = Convert.ToInt32(wT * scale);
-                hT = Convert.ToInt32(tmpStr3[9]);
+                hT = Convert.ToInt32(sizes[9]);
                 hT = Convert.ToInt32(hT * (scale + 0.1));
             }
 
@@ -314,7 +314,7 @@ namespace XepHang2
                 counterId = result[2];
                 roomId = result[3];
                 forwardRoom = result[4];
-                acceptAuToCall = result[5];
+                acceptAutoCall = result[5];
                 tmpStop = result[6];
                 strRoomCounters = result[7];
                 strForwardRoomCounters = result[8];
@@ -324,7 +324,7 @@ namespace XepHang2
                 {
                     lblCounter.Font = new Font("Arial", 10, FontStyle.Bold);
                 }
-                if (acceptAuToCall == "1")
+                if (acceptAutoCall == "1")
                 {
                     btnAutoCall.Text = "ĐÓNG QUẦY";
                 }
@@ -542,17 +542,17 @@ namespace XepHang2
         #endregion
 
         #region logFile
-        private void writeLog(string msg, int index__)
+        private void writeLog(string msg, int index)
         {
             try
             {
-                if (permittionSaveLog == "1")
+                if (permissionSaveLog == "1")
                 {
                     log += (msg + " " + DateTime.Now.ToLongTimeString());
                 }
                 if (saveLog == 0)
                 {
-                    if (oldMinute != DateTime.Now.Minute && permittionSaveLog == "1")
+                    if (oldMinute != DateTime.Now.Minute && permissionSaveLog == "1")
                     {
                         oldMinute = DateTime.Now.Minute;
                         saveLog = 1;
@@ -561,7 +561,7 @@ namespace XepHang2
                 if (saveLog == 1)
                 {
 
-                    using (StreamWriter sw = File.AppendText(fileNameLog + index__.ToString() + ".txt"))
+                    using (StreamWriter sw = File.AppendText(fileNameLog + index.ToString() + ".txt"))
                     {
                         sw.WriteLine(log);
                         sw.Flush();
@@ -573,9 +573,9 @@ namespace XepHang2
             }
             catch (Exception ex)
             {
-                if (index__ < 10)
+                if (index < 10)
                 {
-                    writeLog(msg, index__ + 1);
+                    writeLog(msg, index + 1);
                 }
                 else
                 {
@@ -702,7 +702,7 @@ namespace XepHang2
         {
             activeFocus = 100;
             url = server + "/staff/changeAcceptCall/" + userID.ToString();
-            if (acceptAuToCall == "1")
+            if (acceptAutoCall == "1")
             {
                 url += "/0";
             }
