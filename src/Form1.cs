@@ -488,10 +488,9 @@ namespace XepHang2
                     myWebClientDisplayWaiting.Dispose();
                     myWebClientDisplayWaiting = new MyWebClient();
                     strTmp = WebUtility.UrlDecode(myWebClientDisplayWaiting.DownloadString(url));
-                    Encoding sourceEncoding = Encoding.Unicode;
-                    byte[] buffer = sourceEncoding.GetBytes(strTmp);
+                    byte[] buffer = Encoding.Unicode.GetBytes(strTmp);
                     strTmp = Encoding.Unicode.GetString(buffer);
-                    indexTmp++; ;
+                    indexTmp++;
                 }
                 catch (Exception ex)
                 {
@@ -520,10 +519,9 @@ namespace XepHang2
                     myWebClientLogin.Dispose();
                     myWebClientLogin = new MyWebClient();
                     strTmp = myWebClientLogin.DownloadString(url);
-                    Encoding sourceEncoding = Encoding.Unicode;
-                    byte[] buffer = sourceEncoding.GetBytes(strTmp);
+                    byte[] buffer = Encoding.Unicode.GetBytes(strTmp);
                     strTmp = Encoding.Unicode.GetString(buffer);
-                    indexTmp++; ;
+                    indexTmp++;
                 }
                 catch (Exception ex)
                 {
@@ -948,7 +946,7 @@ namespace XepHang2
 
         private void Form1_KeyUp(object sender, KeyEventArgs e)
         {
-            activeFocus = 100; ;
+            activeFocus = 100;
             if (userID != 0)
             {
                 if (e.KeyCode == Keys.F1)
